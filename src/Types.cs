@@ -1,0 +1,9 @@
+namespace Calendar
+{
+   /// <summary>
+   /// Holds no members.
+   /// </summary>
+   public class Types
+   {
+   }
+}

@@ -1,0 +1,7 @@
+namespace CommonLib
+{
+   public class Culture
+   {
+      public static string CurrencySymbolString = "";
+   }
+}

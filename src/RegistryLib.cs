@@ -11,9 +11,9 @@ namespace RegistryLib
          int Result = aDefault;
          using (Microsoft.Win32.RegistryKey Key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(aKey))
          {
-            if (Key != null && Key.GetValue(aName) != null)
+            if (Key != null)
             {
-               Result = System.Convert.ToInt32(Key.GetValue(aName));
+               Result = System.Convert.ToInt32(Key.GetValue(aName, aDefault));
             }
          }
          return Result;

@@ -67,11 +67,14 @@ namespace Calendar.Tests
       {
          Config.ShowAds = false;
          Config.MainFormWidth = 640;
+         Config.SaveMainFormPosition = false;
          Config.Save();
          Config.ShowAds = true;
          Config.MainFormWidth = 0;
+         Config.SaveMainFormPosition = true;
          Config.Load();
          Xunit.Assert.False(Config.ShowAds);
+         Xunit.Assert.False(Config.SaveMainFormPosition);
          Xunit.Assert.Equal(640, Config.MainFormWidth);
          Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(AppLib.AppData.SoftwareRegKey + "\\Config");
       }
